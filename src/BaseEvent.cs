@@ -1,0 +1,3 @@
+namespace Selvovan.Standoff.Core {
+  public class BaseEvent { }
+}
