@@ -3,10 +3,33 @@ using System.Collections.Generic;
 
 namespace Selvovan.Standoff.Core {
   public class MessageBus : IMessageBus {
-    public void Subscribe<T>(Action<T> handler) { }
-    public void Unsubscribe<T>(Action<T> handler) { }
+    public MessageBus(Action<Exception> onCatchUnhandledException, bool throwIfReSubscription) {
+      _onCatchUnhandledException = onCatchUnhandledException;
+      _throwIfReSubscription = throwIfReSubscription;
+      handlers = new Dictionary<Type, IHandlerInfo>();
+    }
 
-    public void Publish<T>(T message) { }
+    public void Subscribe<T>(Action<T> handler) {
+      if (!handlers.TryGetValue(typeof(T), out var handlerInfo)) {
+        handlers[typeof(T)] = handlerInfo = new HandlerInfo<T>(_onCatchUnhandledException);
+      }
+      var typedHandlerInfo = (HandlerInfo<T>)handlerInfo;
+      if (_throwIfReSubscription && typedHandlerInfo.HasAction(handler)) {
+        throw new InvalidOperationException("Handler is already subscribed to " + typeof(T));
+      }
+      typedHandlerInfo.Add(handler);
+    }
+    public void Unsubscribe<T>(Action<T> handler) {
+      if (handlers.TryGetValue(typeof(T), out var handlerInfo)) {
+        var typedHandlerInfo = (HandlerInfo<T>)handlerInfo;
+        typedHandlerInfo.Remove(handler);
+        if (!typedHandlerInfo.HasActions()) handlers.Remove(typeof(T));
+      }
+    }
+
+    public void Publish<T>(T message) {
+      if (handlers.TryGetValue(typeof(T), out var handlerInfo)) handlerInfo.Invoke(message);
+    }
     
     /// <summary>
     /// Receives exceptions thrown by handlers.
@@ -38,13 +61,33 @@ namespace Selvovan.Standoff.Core {
       /// list.
       /// </summary>
       private bool invokeProcess;
-      public void Invoke(object value) { }
-      public void Add(Action<T> action) { }
-      public void Remove(Action<T> action) { }
-      public bool HasActions() { return false; }
-      public bool HasAction(Action<T> action) { return false; }
+      public HandlerInfo(Action<Exception> onCatchException) {
+        _onCatchException = onCatchException;
+        actions = new List<Action<T>>();
+        removed = new List<Action<T>>();
+      }
+      public void Invoke(object value) { Invoke((T)value); }
+      public void Add(Action<T> action) { actions.Add(action); }
+      public void Remove(Action<T> action) {
+        if (invokeProcess) removed.Add(action);
+        else actions.Remove(action);
+      }
+      public bool HasActions() { return actions.Count > 0; }
+      public bool HasAction(Action<T> action) { return actions.Contains(action); }
       
-      private void Invoke(T value) { }
+      private void Invoke(T value) {
+        invokeProcess = true;
+        for (int i = 0; i < actions.Count; i++) {
+          try {
+            actions[i](value);
+          } catch (Exception exception) {
+            _onCatchException(exception);
+          }
+        }
+        invokeProcess = false;
+        foreach (var action in removed) actions.Remove(action);
+        removed.Clear();
+      }
     }
   }
 

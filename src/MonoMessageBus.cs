@@ -5,7 +5,7 @@ namespace Selvovan.Standoff.Core {
   /// Exposes a message bus as a scene component, with the last instance reachable through Instance.
   /// </summary>
   public class MonoMessageBus : UnityEngine.MonoBehaviour, IMessageBus {
-    private readonly IMessageBus _messageBus;
+    private readonly IMessageBus _messageBus = new MessageBus(UnityEngine.Debug.LogException, false);
     private static MonoMessageBus _instance;
     /// <summary>
     /// Null until an instance exists in the scene.
@@ -14,9 +14,9 @@ namespace Selvovan.Standoff.Core {
       get { return _instance; }
     }
 
-    private void Awake() { }
-    public void Publish<T>(T message) { }
-    public void Subscribe<T>(Action<T> handler) { }
-    public void Unsubscribe<T>(Action<T> handler) { }
+    private void Awake() { _instance = this; }
+    public void Publish<T>(T message) { _messageBus.Publish(message); }
+    public void Subscribe<T>(Action<T> handler) { _messageBus.Subscribe(handler); }
+    public void Unsubscribe<T>(Action<T> handler) { _messageBus.Unsubscribe(handler); }
   }
 }
