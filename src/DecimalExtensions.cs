@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Selvovan.Standoff.Core {
@@ -10,14 +11,17 @@ namespace Selvovan.Standoff.Core {
     /// Returns an int percentage, rounded, comparing comparable against original.
     /// </summary>
     public static int RoundedPercentageDifference(this decimal original, decimal comparable) {
-      return 0;
+      return (int)decimal.Round((comparable - original) * 100 / original);
     }
 
     public static bool HasDecimal(this decimal @decimal) {
-      return false;
+      return @decimal % 1 != 0;
     }
 
     static DecimalExtensions() {
+      regexLocalizedDecimalN2 = new Regex(@"\d+(?:[\s.,]\d{3})*[.,]\d{2}");
+      regexAllDigits = new Regex(@"\d+");
+      regexAllNotDigits = new Regex(@"\D+");
     }
 
     /// <summary>
@@ -25,15 +29,23 @@ namespace Selvovan.Standoff.Core {
     /// price template.
     /// </summary>
     public static string ToLocalizedPriceN0Format(this decimal @decimal, string localizedPriceTemplate) {
-      return null;
+      return @decimal.ToLocalizedString(localizedPriceTemplate, "N0");
     }
 
     public static string ToLocalizedPriceN2Format(this decimal @decimal, string localizedPriceTemplate) {
-      return null;
+      return @decimal.ToLocalizedString(localizedPriceTemplate, "N2");
     }
 
     private static string ToLocalizedString(this decimal @decimal, string localizedTemplate, string format) {
-      return null;
+      var number = regexLocalizedDecimalN2.Match(localizedTemplate);
+      if (!number.Success) return localizedTemplate;
+      var digitGroups = regexAllDigits.Matches(number.Value);
+      var separators = regexAllNotDigits.Matches(number.Value);
+      var numberFormat = new NumberFormatInfo {
+        NumberDecimalSeparator = separators[separators.Count - 1].Value,
+        NumberGroupSeparator = digitGroups.Count > 2 ? separators[0].Value : ""
+      };
+      return localizedTemplate.Remove(number.Index, number.Length).Insert(number.Index, @decimal.ToString(format, numberFormat));
     }
   }
 }
