@@ -11,11 +11,13 @@ namespace Selvovan.Standoff.Core {
     /// <summary>
     /// Returns an int mask for physics queries, not a layer index.
     /// </summary>
-    public static int GetBulletOrDefaultLayerMask() { return 0; }
-    public static int GetDynamicOcclusionOrDefaultMask() { return 0; }
-    public static string GetBulletOrDefaultLayerName() { return null; }
-    public static string GetDynamicOcclusionOrDefaultLayerName() { return null; }
-    public static string GetVisibilityObstructorOrDynamicOcclusionLayerName() { return null; }
+    public static int GetBulletOrDefaultLayerMask() { return LayerMask.GetMask(GetBulletOrDefaultLayerName()); }
+    public static int GetDynamicOcclusionOrDefaultMask() { return LayerMask.GetMask(GetDynamicOcclusionOrDefaultLayerName()); }
+    public static string GetBulletOrDefaultLayerName() { return UseBulletLayer ? "Bullet" : "Default"; }
+    public static string GetDynamicOcclusionOrDefaultLayerName() { return UseDynamicOcclusionLayer ? "DynamicOcclusion" : "Default"; }
+    public static string GetVisibilityObstructorOrDynamicOcclusionLayerName() {
+      return UseDynamicOcclusionLayerAsVisibilityObstructorLayer ? "DynamicOcclusion" : "VisibilityObstructor";
+    }
 
     static Layers() { }
   }
