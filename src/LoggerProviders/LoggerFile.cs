@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -11,14 +12,37 @@ namespace Selvovan.Standoff.Core.LoggerProviders {
     private readonly string _pathToFile;
     private readonly string _extansionFile;
     private readonly StringBuilder _stringBuilder;
+    public LoggerFile(string pathToFile, string extansionFile, string header) {
+      _pathToFile = pathToFile;
+      _extansionFile = extansionFile;
+      _stringBuilder = new StringBuilder();
+      CreateFile(header);
+    }
     /// <summary>
     /// Async void: callers cannot await completion or catch write errors.
     /// </summary>
-    public async void WriteAsync(string message) { }
-    private async void CreateFile(string header) { }
-    private string GetFullPath() { return null; }
+    public async void WriteAsync(string message) {
+      await _semaphore.WaitAsync();
+      try {
+        await File.AppendAllTextAsync(GetFullPath(), message + "\n");
+      } finally {
+        _semaphore.Release();
+      }
+    }
+    private async void CreateFile(string header) {
+      await _semaphore.WaitAsync();
+      try {
+        var fullPath = Path.GetFullPath(GetFullPath());
+        Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
+        await File.WriteAllTextAsync(fullPath, header + "\n");
+      } finally {
+        _semaphore.Release();
+      }
+    }
+    private string GetFullPath() { return _stringBuilder.Clear().Append(_pathToFile).Append(_extansionFile).ToString(); }
 
     static LoggerFile() {
+      _semaphore = new SemaphoreSlim(1, 1);
     }
   }
 }
