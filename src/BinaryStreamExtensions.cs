@@ -4,7 +4,9 @@ namespace Selvovan.Standoff.Core {
     /// Extension method that copies a stream's contents into a byte array.
     /// </summary>
     public static byte[] ToArray(this Selvovan.NetCode.Serialization.Serializers.BinaryStream binaryStream) {
-      return null;
+      var bytes = new byte[binaryStream.Count];
+      System.Array.Copy(binaryStream.Buffer, bytes, bytes.Length);
+      return bytes;
     }
   }
 }
