@@ -2,18 +2,14 @@ using Selvovan.Standoff.Core;
 using Xunit;
 
 public class LayersTests {
-  [Fact]
-  public void NamesFollowTheFlags() {
-    Layers.UseBulletLayer = Layers.UseDynamicOcclusionLayer = true;
-    Layers.UseDynamicOcclusionLayerAsVisibilityObstructorLayer = true;
-    Assert.Equal("Bullet", Layers.GetBulletOrDefaultLayerName());
-    Assert.Equal("DynamicOcclusion", Layers.GetDynamicOcclusionOrDefaultLayerName());
-    Assert.Equal("DynamicOcclusion", Layers.GetVisibilityObstructorOrDynamicOcclusionLayerName());
-    Layers.UseBulletLayer = Layers.UseDynamicOcclusionLayer = false;
-    Layers.UseDynamicOcclusionLayerAsVisibilityObstructorLayer = false;
-    Assert.Equal("Default", Layers.GetBulletOrDefaultLayerName());
-    Assert.Equal("Default", Layers.GetDynamicOcclusionOrDefaultLayerName());
-    Assert.Equal("VisibilityObstructor", Layers.GetVisibilityObstructorOrDynamicOcclusionLayerName());
+  [Theory]
+  [InlineData(true, "Bullet", "DynamicOcclusion", "DynamicOcclusion")]
+  [InlineData(false, "Default", "Default", "VisibilityObstructor")]
+  public void NamesFollowTheFlags(bool set, string bullet, string occlusion, string obstructor) {
+    Layers.UseBulletLayer = Layers.UseDynamicOcclusionLayer = Layers.UseDynamicOcclusionLayerAsVisibilityObstructorLayer = set;
+    Assert.Equal(bullet, Layers.GetBulletOrDefaultLayerName());
+    Assert.Equal(occlusion, Layers.GetDynamicOcclusionOrDefaultLayerName());
+    Assert.Equal(obstructor, Layers.GetVisibilityObstructorOrDynamicOcclusionLayerName());
   }
 
   [Fact]
