@@ -10,11 +10,11 @@ namespace Selvovan.Standoff.Core.LoggerProviders {
     /// </summary>
     private static readonly SemaphoreSlim _semaphore;
     private readonly string _pathToFile;
-    private readonly string _extansionFile;
+    private readonly string _extensionFile;
     private readonly StringBuilder _stringBuilder;
-    public LoggerFile(string pathToFile, string extansionFile, string header) {
+    public LoggerFile(string pathToFile, string extensionFile, string header) {
       _pathToFile = pathToFile;
-      _extansionFile = extansionFile;
+      _extensionFile = extensionFile;
       _stringBuilder = new StringBuilder();
       CreateFile(header);
     }
@@ -39,7 +39,7 @@ namespace Selvovan.Standoff.Core.LoggerProviders {
         _semaphore.Release();
       }
     }
-    private string GetFullPath() { return _stringBuilder.Clear().Append(_pathToFile).Append(_extansionFile).ToString(); }
+    private string GetFullPath() { return _stringBuilder.Clear().Append(_pathToFile).Append(_extensionFile).ToString(); }
 
     static LoggerFile() {
       _semaphore = new SemaphoreSlim(1, 1);
