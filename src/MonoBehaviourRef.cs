@@ -16,9 +16,7 @@ namespace Selvovan.Standoff.Core {
     /// <summary>
     /// Fixed when the ref is built; a behaviour destroyed afterwards still reports true here.
     /// </summary>
-    public bool HasValue => 
-      
-      _hasValue;
+    public bool HasValue => _hasValue;
 
     public T Value {
       [MethodImpl(MethodImplOptions.AggressiveInlining)]
